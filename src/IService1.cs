@@ -7,7 +7,7 @@ namespace WcfService
     {
 
         /// <summary>
-        /// All three arguments arrive encrypted with the same configured salt.
+        /// Every argument arrives encrypted with the same configured salt.
         /// </summary>
         [OperationContract]
         string GetKey(string User ,string Pass);
